@@ -30,11 +30,11 @@ public static class Level
 
     public static void Start() => SceneManager.LoadScene(0);
 
-    // Words naming a KeyCode are keys held; other words tag colliders that the ball runs into.
     public static string Play(string frame)
     {
         var keys = Enum.GetNames<KeyCode>();
         var words = frame.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+        Input.heldBefore = Input.held;
         Input.held = words.Where(keys.Contains).Select(Enum.Parse<KeyCode>).ToHashSet();
         ball.SendMessage("FixedUpdate");
         ball.transform.position += body.velocity;

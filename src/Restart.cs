@@ -13,8 +13,7 @@ public class Restart : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true every frame while held, so the scene reloads repeatedly until released.
-        if (Input.GetKey(restart))
+        if (Input.GetKeyDown(restart))
         {
             SceneManager.LoadScene(SceneManager.GetActiveScene().name);
         }

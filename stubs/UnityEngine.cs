@@ -18,8 +18,9 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static HashSet<KeyCode> held = new();
+        public static HashSet<KeyCode> held = new(), heldBefore = new();
         public static bool GetKey(KeyCode key) => held.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !heldBefore.Contains(key);
     }
 
     public class Transform { public Vector3 position; }

@@ -37,5 +37,7 @@ public class LevelTests
             Assert.StartsWith("Level2 ", Level.Play(frame));
             Assert.Equal(default, Level.ball.transform.position);
         }
+        Level.Play("R");
+        Assert.NotEqual(default, Level.body.velocity);
     }
 }
