@@ -20,7 +20,7 @@ namespace UnityEngine
     {
         public static HashSet<KeyCode> held = new(), heldBefore = new();
         public static bool GetKey(KeyCode key) => held.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => held.Contains(key) && !heldBefore.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => GetKey(key) && !heldBefore.Contains(key);
     }
 
     public class Transform { public Vector3 position; }
